@@ -46,7 +46,7 @@ namespace FarmerClient
 
             // A missing or unreadable background file throws here, and the form is never created.
             this.BackgroundImage = Image.FromStream(new System.IO.FileStream
-                (IxridexConfig.SYS_BACKIMAGE, 
+                (SysConfig.SYS_BACKIMAGE, 
                 System.IO.FileMode.Open, 
                 System.IO.FileAccess.Read));
 
