@@ -32,7 +32,9 @@ class NmtService
                 case "IsNmtExpired": result = "True"; break;
                 case "IsNmtConnected": result = "true"; break;
                 case "GetLastUpdateTime":
-                    result = XmlConvert.ToString(Directory.GetFiles(releases).Select(File.GetLastWriteTime).Max(),
+                    // An empty releases folder has no release yet: the earliest time, so nothing is newer.
+                    result = XmlConvert.ToString(Directory.GetFiles(releases).Select(File.GetLastWriteTime)
+                        .DefaultIfEmpty(DateTime.MinValue).Max(),
                         XmlDateTimeSerializationMode.RoundtripKind);
                     break;
             }
