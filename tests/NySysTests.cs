@@ -217,6 +217,8 @@ public class NySysTests
     public void SingleInstance_FirstRunOnlyAndNoOtherInstance()
     {
         Assert.True(Decorater.IsMainProgramRun);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
         Assert.False(Decorater.IsMainProgramRun);
         Assert.Null(Decorater.RunningInstance());
         Decorater.HandleRunningInstance(Process.GetCurrentProcess());

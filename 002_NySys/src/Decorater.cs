@@ -41,6 +41,8 @@ namespace NySys
 
         const int WS_SHOWNORMAL = 1;
 
+        static Mutex myMutex;
+
         System.Windows.Forms.Form mainForm;
 
 
@@ -151,7 +153,7 @@ namespace NySys
             {
                 if (process.Id != current.Id)
                 {
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == process.MainModule.FileName)
                     {
                         return process;
                     }
@@ -174,8 +176,9 @@ namespace NySys
             {
                 bool bCreatedNew;
                 // Each read opens another handle to the system-wide mutex "Nmt", and it is true
-                // only when no handle to that mutex existed yet.
-                Mutex myMutex = new Mutex(false, "Nmt", out bCreatedNew);
+                // only when no handle to that mutex existed yet. The static field keeps the handle
+                // for the program's life, so a collection cannot release the mutex.
+                myMutex = new Mutex(false, "Nmt", out bCreatedNew);
                 return bCreatedNew;
             }
         }
