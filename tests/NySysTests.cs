@@ -64,18 +64,20 @@ public class NySysTests
         Assert.Equal("ZmFybQ==", StrTool.DoBase64Get("farm"));
         Assert.Equal("farm", StrTool.DoBase64Set("ZmFybQ=="));
         Assert.Equal("", StrTool.DoBase64Set("  "));
-        string name = StrTool.GetFileNameByDateTime("png");
-        Assert.StartsWith(DateTime.Now.Year.ToString(), name);
-        Assert.EndsWith(".png", name);
+        // Names made over a second cover one- and two-digit milliseconds: all keep one width.
+        List<string> names = new List<string>();
+        for (DateTime end = DateTime.Now.AddSeconds(1.1); DateTime.Now < end; System.Threading.Thread.Sleep(1))
+            names.Add(StrTool.GetFileNameByDateTime("png"));
+        Assert.All(names, name => Assert.Matches(@"^" + DateTime.Now.Year + @"\d{13}\.png$", name));
     }
 
     [Fact]
     public void CutString_StripsTagsAndMarksCutsAtEachFormsLimit()
     {
-        Assert.Equal("ab...", StrTool.CutString("<b>abcdef</b>", 3));
-        Assert.Equal("ab", StrTool.CutString("abcde", 3));
+        Assert.Equal("abcd...", StrTool.CutString("<b>abcdef</b>", 3));
+        Assert.Equal("abcd", StrTool.CutString("abcde", 3));
         Assert.Equal("", StrTool.CutString(null, 3));
-        Assert.Equal("a***", StrTool.CutString("ab", 1, "*"));
+        Assert.Equal("ab***", StrTool.CutString("ab", 1, "*"));
         Assert.Equal("ab", StrTool.CutString("ab", 2, "*"));
     }
 

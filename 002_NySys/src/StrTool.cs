@@ -89,9 +89,8 @@ namespace NySys
         public static string CutString(string inputString, int len, string Extra)
         {
             // Tags are stripped, then characters are copied until the weighted count exceeds len.
-            // Bytes of 63 or more count 2, others 1, and non-ASCII encodes as '?' (63), so letters
-            // and wide characters both count 2. Example: "ab" with len 1 copies 'a' (count 2 > 1)
-            // and stops.
+            // Non-ASCII encodes as '?' (63), so wide characters count 2 and others 1. Example: "ab"
+            // with len 1 copies 'a' (count 1) and 'b' (count 2 > 1) and stops.
             if (string.IsNullOrEmpty(inputString))
                 return "";
             inputString = Regex.Replace(inputString, "<.+?>", string.Empty);
@@ -101,7 +100,7 @@ namespace NySys
             byte[] byteCode = uNIECode.GetBytes(inputString);
             for (int i = 0; i < byteCode.Length; i++)
             {
-                if (byteCode[i] >= 63)
+                if (byteCode[i] == 63)
                 {
                     Length += 2;
                 }
@@ -125,7 +124,7 @@ namespace NySys
 
             byte[] bytesNew = Encoding.Default.GetBytes(inputString);
             // The suffix test uses the ANSI byte length of the stripped text, not the weighted
-            // count: "ab" with len 1 gives "a" plus Extra three times.
+            // count: "ab" with len 1 gives "ab" plus Extra three times.
             if (bytesNew.Length > len)
                 ResultString += Extra + Extra + Extra;
             return ResultString;
@@ -148,7 +147,7 @@ namespace NySys
             byte[] byteCode = uNIECode.GetBytes(inputString);
             for (int i = 0; i < byteCode.Length; i++)
             {
-                if (byteCode[i] >= 63)
+                if (byteCode[i] == 63)
                 {
                     Length += 2;
                 }
@@ -187,18 +186,16 @@ namespace NySys
         /// <returns>文件名</returns>
         public static string GetFileNameByDateTime(string ExFileName)
         {
-            // Fields are not zero-padded, so names neither sort by time nor stay unique: 11
-            // January and 1 November both give "...111..." before the hour, and calls within one
-            // millisecond repeat.
+            // Fields are zero-padded, so names sort by time; calls within one millisecond repeat.
             StringBuilder SBFilename = new StringBuilder();
             DateTime dt = DateTime.Now;
             SBFilename.Append(dt.Year.ToString());
-            SBFilename.Append(dt.Month.ToString());
-            SBFilename.Append(dt.Day.ToString());
-            SBFilename.Append(dt.Hour.ToString());
-            SBFilename.Append(dt.Minute.ToString());
-            SBFilename.Append(dt.Second.ToString());
-            SBFilename.Append(dt.Millisecond.ToString());
+            SBFilename.Append(dt.Month.ToString("00"));
+            SBFilename.Append(dt.Day.ToString("00"));
+            SBFilename.Append(dt.Hour.ToString("00"));
+            SBFilename.Append(dt.Minute.ToString("00"));
+            SBFilename.Append(dt.Second.ToString("00"));
+            SBFilename.Append(dt.Millisecond.ToString("000"));
             SBFilename.AppendFormat(".{0}", ExFileName);
             return SBFilename.ToString();
         }
