@@ -45,10 +45,8 @@ namespace FarmerClient
             InitializeComponent();
 
             // A missing or unreadable background file throws here, and the form is never created.
-            this.BackgroundImage = Image.FromStream(new System.IO.FileStream
-                (SysConfig.SYS_BACKIMAGE, 
-                System.IO.FileMode.Open, 
-                System.IO.FileAccess.Read));
+            this.BackgroundImage = Image.FromStream(new System.IO.MemoryStream
+                (System.IO.File.ReadAllBytes(SysConfig.SYS_BACKIMAGE)));
 
             // Stretch makes the picture fill the 1024x768 client area whatever its pixel size.
             this.BackgroundImageLayout = ImageLayout.Stretch;

@@ -39,8 +39,8 @@ namespace NySys
                 req.Timeout = 2000;
                 // A status such as 404 throws WebException and ends in the catch, so only 200
                 // returns true.
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-                return (resp.StatusCode == HttpStatusCode.OK);
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                    return (resp.StatusCode == HttpStatusCode.OK);
             }
             catch (WebException e)
             {

@@ -101,7 +101,7 @@ namespace NySys
                 imgFile = Application.StartupPath + string.Format("\\{0}\\", folder) + buttonName + ".gif";
             }
             if (File.Exists(imgFile))
-                return System.Drawing.Image.FromStream(new FileStream(imgFile, FileMode.Open, FileAccess.Read));
+                return System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(imgFile)));
             else
                 return null;
         }
