@@ -19,8 +19,7 @@ namespace NySys
         public static bool IsConnected()
         {
             int intState = 0;
-            bool bRet = InternetGetConnectedState(out intState, 0);
-            return bRet;
+            return InternetGetConnectedState(out intState, 0);
         }
 
         public static bool IsWebResourceAvailable()
@@ -44,7 +43,7 @@ namespace NySys
             }
             catch (WebException e)
             {
-                Trace.Write(e.Message.ToString());
+                Trace.Write(e.Message);
                 return false;
             }
         }

@@ -39,7 +39,7 @@ namespace NySys
         private static extern bool SetForegroundWindow(IntPtr hWnd);
         #endregion
 
-        const int WS_SHOWNORMAL = 1;
+        const int SW_SHOWNORMAL = 1;
 
         static Mutex myMutex;
 
@@ -166,7 +166,7 @@ namespace NySys
         {
             // Restores a minimized window before raising it. Windows may refuse
             // SetForegroundWindow when the caller is not in the foreground.
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
             SetForegroundWindow(instance.MainWindowHandle);
         }
 

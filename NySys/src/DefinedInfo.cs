@@ -21,14 +21,14 @@ namespace NySys
         /// <summary>
         /// 创建XML定义用的Block
         /// </summary>
-        public static string CreateBuild(string intIndex, string strHref, string strFilePath, string strDateTime,string strShowImg,string strParentName,string strParentDisplay,string strBreed,string src,string delDisplay)
+        public static string CreateBuild(string strIndex, string strHref, string strFilePath, string strDateTime,string strShowImg,string strParentName,string strParentDisplay,string strBreed,string src,string delDisplay)
         {
             // The delDisplay argument is written into qDisplay; the delDisplay attribute is always
             // "none".
             return string.Format("<SUBCOLUMN href=\"{0}\" name=\"{1}\" date=\"{2}\" index=\"{3}\" " +
                 "display=\"{4}\" ParentName=\"{5}\" ParentDisplay=\"{6}\" breed=\"{7}\" src=\"{8}\" " +
                 "delDisplay=\"none\" qDisplay=\"{9}\" />",
-                strHref, strFilePath.Replace("\"", "\'"), strDateTime, intIndex, strShowImg,strParentName,strParentDisplay,strBreed,src,delDisplay);
+                strHref, strFilePath.Replace("\"", "\'"), strDateTime, strIndex, strShowImg,strParentName,strParentDisplay,strBreed,src,delDisplay);
         }
 
         /// <summary>

@@ -18,9 +18,9 @@ namespace NySys
         /// </summary>
         public static string MD5Encoding(string str)
         {
-            byte[] user = Encoding.Default.GetBytes(str);
+            byte[] bytes = Encoding.Default.GetBytes(str);
             HashAlgorithm hash = new MD5CryptoServiceProvider();
-            byte[] hashbytes = hash.ComputeHash(user);
+            byte[] hashbytes = hash.ComputeHash(bytes);
 
             string codedStr = "";
             for (int i = 0; i < hashbytes.Length; i++)
@@ -41,12 +41,10 @@ namespace NySys
         {
             try
             {
-                ToBase64Transform tran = new ToBase64Transform();
                 // The ASCII encoder turns every non-ASCII character into '?', so only plain ASCII
                 // text comes back unchanged from decoding.
                 byte[] bytes = Encoding.ASCII.GetBytes(XmlValue);
-                string stringEncode = Convert.ToBase64String(bytes);
-                return stringEncode;
+                return Convert.ToBase64String(bytes);
             }
             catch
             {
@@ -63,7 +61,7 @@ namespace NySys
         {
             // Blank or whitespace-only input gives an empty string; null throws here, and text
             // that is not valid Base64 throws FormatException below.
-            if (SetValue.Trim().ToString() == "")
+            if (SetValue.Trim() == "")
                 return "";
             else
             {
@@ -94,10 +92,10 @@ namespace NySys
             if (string.IsNullOrEmpty(inputString))
                 return "";
             inputString = Regex.Replace(inputString, "<.+?>", string.Empty);
-            ASCIIEncoding uNIECode = new ASCIIEncoding();
+            ASCIIEncoding asciiEncoding = new ASCIIEncoding();
             int Length = 0;
             string ResultString = string.Empty;
-            byte[] byteCode = uNIECode.GetBytes(inputString);
+            byte[] byteCode = asciiEncoding.GetBytes(inputString);
             for (int i = 0; i < byteCode.Length; i++)
             {
                 if (byteCode[i] == 63)
@@ -141,10 +139,10 @@ namespace NySys
             if (string.IsNullOrEmpty(inputString))
                 return "";
             inputString = Regex.Replace(inputString, "<.+?>", string.Empty);
-            ASCIIEncoding uNIECode = new ASCIIEncoding();
+            ASCIIEncoding asciiEncoding = new ASCIIEncoding();
             int Length = 0;
             string ResultString = string.Empty;
-            byte[] byteCode = uNIECode.GetBytes(inputString);
+            byte[] byteCode = asciiEncoding.GetBytes(inputString);
             for (int i = 0; i < byteCode.Length; i++)
             {
                 if (byteCode[i] == 63)
