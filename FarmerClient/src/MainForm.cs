@@ -90,7 +90,7 @@ namespace FarmerClient
               btnUpdate.Name);
 
 
-            Decorater dec = new Decorater(this);
+            new Decorater(this);
         }
 
         /// <summary>
@@ -163,9 +163,8 @@ namespace FarmerClient
                         MessageBox.Show("您的软件已是最新版本！");
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string err = ex.ToString();
                     MessageBox.Show("更新失败，请检测您的网络是否连接正常！");
                 }
                 return;
