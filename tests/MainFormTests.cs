@@ -14,7 +14,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The main window's jobs, reached the way a user reaches them: by raising the events of its
+/// What the main window does, reached the way a user reaches it: by raising the events of its
 /// picture boxes, which MainForm's own handlers answer.
 /// </summary>
 public class MainFormTests

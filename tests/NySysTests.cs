@@ -13,8 +13,8 @@ using NySys;
 using Xunit;
 
 /// <summary>
-/// The library's jobs through its public calls; the service ones talk to the Nmt service stand-in
-/// that tests/run.sh starts.
+/// What the library does, through its public calls; the service calls talk to the Nmt service
+/// stand-in that tests/run.sh starts.
 /// </summary>
 public class NySysTests
 {
